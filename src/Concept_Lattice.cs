@@ -42,7 +42,7 @@ namespace LatticeCryptomorphisms
                         for (int i = 0; i < n; i++)
                             for (int j = 0; j < n; j++)
                             {
-                                bool test = false;
+                                bool test = T[i, j];
                                 for (int k = 0; k < n; k++)
                                     test = test || (T[i, k] && J[k, j]);
                                 if (test != T[i, j])
@@ -92,7 +92,22 @@ namespace LatticeCryptomorphisms
 
                 if (Constants.dismantableEnabled)
                 {
-                    return true;
+                    // take away, one at a time, a doubly irreducible element:
+                    // one with exactly one lower cover and one upper cover among the elements left
+                    List<Concept> left = new List<Concept>(listofconcepts);
+                    bool found = true;
+                    while ((left.Count > 2) && (found == true))
+                    {
+                        found = false;
+                        foreach (Concept x in left)
+                            if ((left.Count(y => CoverAmong(y, x, left)) == 1) && (left.Count(y => CoverAmong(x, y, left)) == 1))
+                            {
+                                left.Remove(x);
+                                found = true;
+                                break;
+                            }
+                    }
+                    return left.Count <= 2;
                 }
                 else
                     return false;
@@ -104,6 +119,16 @@ namespace LatticeCryptomorphisms
             {
                 if (Constants.convexGeometryEnabled)
                 {
+                    // the join-irreducibles have the anti-exchange property:
+                    // no concept x and no two join-irreducibles j, k not included in x
+                    // with j included in (x V k) and k included in (x V j)
+                    foreach (Concept x in listofconcepts)
+                        foreach (Concept j in listofjoin)
+                            foreach (Concept k in listofjoin)
+                                if (!j.Equals(k))
+                                    if ((!Include(j, x)) && (!Include(k, x)))
+                                        if (Include(j, this.Join(x, k)) && Include(k, this.Join(x, j)))
+                                            return false;
                     return true;
                 }
                 else
@@ -155,7 +180,7 @@ namespace LatticeCryptomorphisms
                     if (O.Count > 1)
                     {
                         int i = 1;
-                        while (listofconcepts[i].objects.Count == 1)
+                        while ((i < listofconcepts.Count) && (listofconcepts[i].objects.Count == 1))
                         {
                             if (listofconcepts[i].objects[0] != O[i - 1])
                                 return false;
@@ -207,7 +232,7 @@ namespace LatticeCryptomorphisms
                     foreach (Concept x in listofconcepts)
                         foreach (Concept y in listofconcepts)
                             if (this.Cover(x, y))
-                                if (x.distanceto0 != (y.distanceto0 + 1))
+                                if (y.distanceto0 != (x.distanceto0 + 1))
                                     return false;
                     return true;
                 }
@@ -379,7 +404,7 @@ namespace LatticeCryptomorphisms
                     if (O.Count > 1)
                     {
                         int i = 1;
-                        while (listofconcepts[i].objects.Count == 1)
+                        while ((i < listofconcepts.Count) && (listofconcepts[i].objects.Count == 1))
                         {
                             if (listofconcepts[i].objects[0] != O[i - 1])
                                 return false;
@@ -461,7 +486,7 @@ namespace LatticeCryptomorphisms
                         bool unique = false;
                         ConceptIsComplemented(x, ref unique);
                         if (x.iscomplemented == false)
-                            return false;
+                            return uniquelycomplemented = false;
                         if (unique == false)
                             uniquelycomplemented = false;
                     }
@@ -485,7 +510,7 @@ namespace LatticeCryptomorphisms
                     foreach (Concept u in this.listofconcepts)
                         foreach (Concept v in this.listofconcepts)
                             if (IncludeStrict(u, v))
-                                foreach (Concept c in this.listofconcepts)
+                                foreach (Concept c in this.listofconcepts.Where(x => Include(u, x) && Include(x, v)))
                                 {
                                     unique_temp = true;
                                     found = IsRelativelyComplemented(c, u, v, ref unique_temp);
@@ -519,7 +544,7 @@ namespace LatticeCryptomorphisms
                         bool found;
                         foreach (Concept v in this.listofconcepts)
                             if (!this.listofconcepts[0].Equals(v))
-                                foreach (Concept c in this.listofconcepts)
+                                foreach (Concept c in this.listofconcepts.Where(x => Include(x, v)))
                                 {
                                     unique_temp = true;
                                     found = IsRelativelyComplemented(c, this.listofconcepts[0], v, ref unique_temp);
@@ -576,6 +601,7 @@ namespace LatticeCryptomorphisms
         }
         public void Clear()
         {
+            uniquelycomplemented = uniquelyrelativelycomplemented = false;
             try
             {
                 if (listofconcepts.Count > 0)
@@ -806,6 +832,16 @@ namespace LatticeCryptomorphisms
                             return true;
             return false;
 
+        }
+        private bool CoverAmong(Concept a, Concept b, List<Concept> left)
+        {
+            // returns true if 'a' is covered by 'b' among the concepts of 'left'
+            if (!IncludeStrict(a, b))
+                return false;
+            foreach (Concept c in left)
+                if (IncludeStrict(a, c) && IncludeStrict(c, b))
+                    return false;
+            return true;
         }
         private bool IsJoinPrime(Concept x)
         {

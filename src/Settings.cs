@@ -43,9 +43,9 @@ namespace LatticeCryptomorphisms
             propertyCheckbox[5].Checked = Constants.semiDistributiveEnabled;
             propertyCheckbox[6].Checked = Constants.complementedEnabled;
             propertyCheckbox[7].Checked = Constants.uniquelyComplementedEnabled;
-            propertyCheckbox[8].Checked = Constants.relativelyComplementedEnabled;
-            propertyCheckbox[9].Checked = Constants.uniquelyRelativelyComplementedEnabled;
-            propertyCheckbox[10].Checked = Constants.pseudoComplementedEnabled;
+            propertyCheckbox[8].Checked = Constants.pseudoComplementedEnabled;
+            propertyCheckbox[9].Checked = Constants.relativelyComplementedEnabled;
+            propertyCheckbox[10].Checked = Constants.uniquelyRelativelyComplementedEnabled;
             propertyCheckbox[11].Checked = Constants.sectionallyComplementedEnabled;
             propertyCheckbox[12].Checked = Constants.atomisticEnabled;
             propertyCheckbox[13].Checked = Constants.coAtomisticEnabled;
@@ -77,9 +77,9 @@ namespace LatticeCryptomorphisms
             Constants.semiDistributiveEnabled = propertyCheckbox[5].Checked;
             Constants.complementedEnabled = propertyCheckbox[6].Checked;
             Constants.uniquelyComplementedEnabled = propertyCheckbox[7].Checked;
-            Constants.relativelyComplementedEnabled = propertyCheckbox[8].Checked;
-            Constants.uniquelyRelativelyComplementedEnabled = propertyCheckbox[9].Checked;
-            Constants.pseudoComplementedEnabled = propertyCheckbox[10].Checked;
+            Constants.pseudoComplementedEnabled = propertyCheckbox[8].Checked;
+            Constants.relativelyComplementedEnabled = propertyCheckbox[9].Checked;
+            Constants.uniquelyRelativelyComplementedEnabled = propertyCheckbox[10].Checked;
             Constants.sectionallyComplementedEnabled = propertyCheckbox[11].Checked;
             Constants.atomisticEnabled = propertyCheckbox[12].Checked;
             Constants.coAtomisticEnabled = propertyCheckbox[13].Checked;
