@@ -59,7 +59,10 @@ namespace LatticeCryptomorphisms
             dataGridViewContext.ColumnCount = (int)numericUpDownAttributes.Value;
             dataGridViewContext.RowCount = (int)numericUpDownObjects.Value;
             for (int j = 0; j < dataGridViewContext.ColumnCount; j++)
+            {
                 dataGridViewContext.Columns[j].HeaderText = ((char)('a' + j)).ToString();
+                dataGridViewContext.Columns[j].Width = 30;
+            }
             for (int i = 0; i < dataGridViewContext.RowCount; i++)
             {
                 dataGridViewContext.Rows[i].HeaderCell.Value = (i + 1).ToString();
@@ -311,6 +314,7 @@ namespace LatticeCryptomorphisms
             // 
             this.dataGridViewArrows.AllowUserToAddRows = false;
             this.dataGridViewArrows.AllowUserToDeleteRows = false;
+            this.dataGridViewArrows.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridViewArrows.DefaultCellStyle.Font = Constants.DisplayTable;
             this.dataGridViewArrows.RowTemplate.Height = 28;
             this.dataGridViewArrows.Location = new System.Drawing.Point(10, 20);
