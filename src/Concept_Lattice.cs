@@ -220,7 +220,7 @@ namespace LatticeCryptomorphisms
             get
             {
                 // returns of the lattice is ranked or not
-                if (Constants.isRankedEnabled)
+                if ((Constants.isRankedEnabled) || (Constants.SpernerPosetEnabled))
                 {
                     if (Constants.upperSemiModularEnabled)
                         if (this.uppersemimodular == true)
@@ -274,7 +274,7 @@ namespace LatticeCryptomorphisms
             get
             {
                 // returns if the lattice is distributive or not
-                if (Constants.distributiveEnabled)
+                if ((Constants.distributiveEnabled) || (Constants.isABooleanLatticeEnabled))
                 {
                     if (Constants.uniquelyRelativelyComplementedEnabled)
                         if (uniquelyrelativelycomplemented == true) return true;
@@ -306,7 +306,7 @@ namespace LatticeCryptomorphisms
             get
             {
                 //returns if the lattice is upper semi-modular or not
-                if (Constants.upperSemiModularEnabled)
+                if ((Constants.upperSemiModularEnabled) || (Constants.modularEnabled))
                 {
                     foreach (Concept x in listofconcepts)
                         foreach (Concept y in listofconcepts)
@@ -324,7 +324,7 @@ namespace LatticeCryptomorphisms
             get
             {
                 //returns if the lattice is lower semi-modular or not
-                if (Constants.lowerSemiModularEnabled)
+                if ((Constants.lowerSemiModularEnabled) || (Constants.modularEnabled))
                 {
                     foreach (Concept x in listofconcepts)
                         foreach (Concept y in listofconcepts)
@@ -478,7 +478,7 @@ namespace LatticeCryptomorphisms
             get
             {
                 // returns if the lattice is complemented or not
-                if ((Constants.complementedEnabled) || (Constants.uniquelyComplementedEnabled))
+                if ((Constants.complementedEnabled) || (Constants.uniquelyComplementedEnabled) || (Constants.isABooleanLatticeEnabled))
                 {
                     uniquelycomplemented = true;
                     foreach (Concept x in listofconcepts)
@@ -502,7 +502,7 @@ namespace LatticeCryptomorphisms
             get
             {
                 // returns if the lattice is relatively complemented or not.
-                if (Constants.relativelyComplementedEnabled)
+                if ((Constants.relativelyComplementedEnabled) || (Constants.uniquelyRelativelyComplementedEnabled))
                 {
                     bool unique = true;
                     bool unique_temp;

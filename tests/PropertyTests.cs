@@ -86,6 +86,15 @@ namespace LatticeCryptomorphisms.Tests
                 // the box shows the setting kept
                 Window.Settings(form, "Pseudo-Complemented", "buttonOk");
                 Assert.Equal("Yes", Window.Property(form, "Pseudo-Complemented"));
+                // a property that rests on others is still computed when they are switched off
+                Window.Settings(form, "Ranked", "Upper Semi-Modular", "Lower Semi-Modular", "Distributive", "Complemented",
+                    "Uniquely Complemented", "Relatively Complemented", "buttonOk");
+                Assert.Equal("", Window.Property(form, "Ranked"));
+                Assert.Equal("Yes", Window.Property(form, "Sperner poset"));
+                Assert.Equal("Yes", Window.Property(form, "Modular"));
+                Assert.Equal("Yes", Window.Property(form, "Boolean Lattice"));
+                Assert.Equal("Yes", Window.Property(form, "Uniquely Relatively Complemented"));
+                Window.Settings(form, "buttonAllLattice", "buttonOk");
             }
         }
 
