@@ -702,7 +702,7 @@ namespace LatticeCryptomorphisms
         public bool Include(Concept a, Concept b)
         {
             // returns true if the set of objects of concept 'a' is included in the set of objects of concept 'b'
-            if (a.objects != null) if (a.objects[0] == "@") return true;
+            if (a.objects != null) if (a.objects[0] == Constants.empty) return true;
             foreach (string xa in a.objects)
             {
                 bool temp = false;
@@ -726,10 +726,10 @@ namespace LatticeCryptomorphisms
         {
             // returns true if 'a' is a covered by 'b'.
             // this means that, there is an edge connceting 'a' and 'b' in the drawing of the lattice
-            if (b.objects != null) if (b.objects[0] == "@") return false;
+            if (b.objects != null) if (b.objects[0] == Constants.empty) return false;
             bool found = false;
             if (!a.Equals(b))
-                if ((this.Include(a, b)) || (a.objects[0] == "@" ) )
+                if ((this.Include(a, b)) || (a.objects[0] == Constants.empty ) )
                 {
                     found = true;
                     foreach (Concept c in this.listofconcepts)
@@ -744,8 +744,8 @@ namespace LatticeCryptomorphisms
         public List<string> UnionConcept(Concept a, Concept b)
         {
             // returns the sorted union of the objects of concepts 'a' and 'b'
-            if (a.objects[0] == "@") return b.objects;
-            if (b.objects[0] == "@") return a.objects;
+            if (a.objects[0] == Constants.empty) return b.objects;
+            if (b.objects[0] == Constants.empty) return a.objects;
             List<string> temp = new List<string>();
             foreach (string y in b.objects)
                 temp.Add(y);
@@ -797,7 +797,7 @@ namespace LatticeCryptomorphisms
                 {
                     for (int j = 0; j < attributesize; j++)
                         if (this.Include(listofjoin[i], listofmeet[j]))
-                            context[i, j] = "X";
+                            context[i, j] = Constants.Yes;
                         else
                             if ((this.IsUpArrow(listofjoin[i], listofmeet[j])) && (this.IsDownArrow(listofjoin[i], listofmeet[j])))
                                 context[i, j] = Constants.UpDownArrow;

@@ -17,7 +17,7 @@ namespace LatticeCryptomorphisms
         {
             InitializeComponent();
 
-            this.propertyCheckbox = new CheckBox[23];
+            this.propertyCheckbox = new CheckBox[Constants.NumberLatticeProperties];
 
             fillPropertiesCheckbox();
 
@@ -25,13 +25,13 @@ namespace LatticeCryptomorphisms
 
         private void fillPropertiesCheckbox()
         {
-            for (int z = 0; z < 23; z++)
+            for (int z = 0; z < Constants.NumberLatticeProperties; z++)
             {
                 propertyCheckbox[z] = new CheckBox();
                 propertyCheckbox[z].Text = Constants.labelLatticeProperties[z].ToString();
                 toolTip1.SetToolTip(propertyCheckbox[z], Constants.tagsLatticeProperties[z]);
-                propertyCheckbox[z].Size = new System.Drawing.Size((int)(PropertiesgroupBox.Size.Width * 0.9), (int)(PropertiesgroupBox.Size.Height * 0.9 / 23));
-                propertyCheckbox[z].Location = new System.Drawing.Point((int)(PropertiesgroupBox.Size.Width * 0.05), (int)(PropertiesgroupBox.Size.Height * 0.95 * ((z + 0.75) / 23d)));
+                propertyCheckbox[z].Size = new System.Drawing.Size((int)(PropertiesgroupBox.Size.Width * 0.9), (int)(PropertiesgroupBox.Size.Height * 0.9 / Constants.NumberLatticeProperties));
+                propertyCheckbox[z].Location = new System.Drawing.Point((int)(PropertiesgroupBox.Size.Width * 0.05), (int)(PropertiesgroupBox.Size.Height * 0.95 * ((z + 0.75) / Constants.NumberLatticeProperties)));
 
                 PropertiesgroupBox.Controls.Add(propertyCheckbox[z]);
             }
@@ -110,7 +110,7 @@ namespace LatticeCryptomorphisms
 
         void buttonAllLattice_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < 23; i++)
+            for (int i = 0; i < Constants.NumberLatticeProperties; i++)
                 propertyCheckbox[i].Checked = true;                        
         }
 
@@ -126,7 +126,7 @@ namespace LatticeCryptomorphisms
 
         void buttonNoneLattice_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < 23; i++)
+            for (int i = 0; i < Constants.NumberLatticeProperties; i++)
                 propertyCheckbox[i].Checked = false;
         }
 
