@@ -139,7 +139,7 @@ namespace LatticeCryptomorphisms
         {
             get
             {
-                return listofconcepts.Count - (int)FordFulkerson.calculateFlow();
+                return listofconcepts.Count - FordFulkerson.calculateFlow();
             }
         }
         public bool SpernerPoset
@@ -195,14 +195,10 @@ namespace LatticeCryptomorphisms
                             if (!x.Equals(y))
                                 foreach (Concept z in listofconcepts)
                                 {
-                                    List<string> temp1 = new List<string>();
-                                    temp1 = new List<string>(x.objects.Intersect(y.objects));
-                                    List<string> temp2 = new List<string>();
-                                    temp2 = new List<string>(x.objects.Intersect(z.objects));
-                                    List<string> temp3 = new List<string>();
-                                    temp3 = new List<string>(y.objects.Intersect(z.objects));
-                                    List<string> temp4 = new List<string>();
-                                    temp4 = new List<string>(x.objects.Intersect(y.objects.Intersect(z.objects)));
+                                    List<string> temp1 = new List<string>(x.objects.Intersect(y.objects));
+                                    List<string> temp2 = new List<string>(x.objects.Intersect(z.objects));
+                                    List<string> temp3 = new List<string>(y.objects.Intersect(z.objects));
+                                    List<string> temp4 = new List<string>(x.objects.Intersect(y.objects.Intersect(z.objects)));
                                     if (!temp4.SequenceEqual(temp1))
                                         if (!temp4.SequenceEqual(temp2))
                                             if (!temp4.SequenceEqual(temp3))
@@ -418,8 +414,7 @@ namespace LatticeCryptomorphisms
                         foreach (Concept y in listofconcepts)
                             if (!x.Equals(y))
                             {
-                                List<string> temp = new List<string>();
-                                temp = new List<string>(x.objects.Intersect(y.objects));
+                                List<string> temp = new List<string>(x.objects.Intersect(y.objects));
                                 if (temp.Count != 0)
                                     if (!temp.SequenceEqual(x.objects))
                                         if (!temp.SequenceEqual(y.objects))
@@ -890,26 +885,17 @@ namespace LatticeCryptomorphisms
             // Contrary to the usual notion of complement, however, the pseudo complement of a formal concept 
             // does not need to be unique and may non-existent.
             List<Concept> candidatesforpseudocomplement = new List<Concept>();
-            foreach (Concept x in this.listofconcepts)
-            {
-                Concept y = x;
+            foreach (Concept y in this.listofconcepts)
                 if (this.Meet(a, y).Equals(this.listofconcepts[0]))
                     candidatesforpseudocomplement.Add(y);
-            }
             Concept maximo = this.listofconcepts[0];
-            foreach (Concept x in candidatesforpseudocomplement)
-            {
-                Concept y = x;
+            foreach (Concept y in candidatesforpseudocomplement)
                 if (Include(maximo, y))
                     maximo = y;
-            }
             // then, I must verify every candidate against the maximo
-            foreach (Concept x in candidatesforpseudocomplement)
-            {
-                Concept y = x;
+            foreach (Concept y in candidatesforpseudocomplement)
                 if (Include(y, maximo) == false)
                     return false;
-            }
             return true;
         }
         private bool IsRelativelyComplemented(Concept a, Concept u, Concept v, ref bool unique)

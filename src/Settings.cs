@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml.XPath;
 
 namespace LatticeCryptomorphisms
 {
@@ -28,7 +27,7 @@ namespace LatticeCryptomorphisms
             for (int z = 0; z < Constants.NumberLatticeProperties; z++)
             {
                 propertyCheckbox[z] = new CheckBox();
-                propertyCheckbox[z].Text = Constants.labelLatticeProperties[z].ToString();
+                propertyCheckbox[z].Text = Constants.labelLatticeProperties[z];
                 toolTip1.SetToolTip(propertyCheckbox[z], Constants.tagsLatticeProperties[z]);
                 propertyCheckbox[z].Size = new System.Drawing.Size((int)(PropertiesgroupBox.Size.Width * 0.9), (int)(PropertiesgroupBox.Size.Height * 0.9 / Constants.NumberLatticeProperties));
                 propertyCheckbox[z].Location = new System.Drawing.Point((int)(PropertiesgroupBox.Size.Width * 0.05), (int)(PropertiesgroupBox.Size.Height * 0.95 * ((z + 0.75) / Constants.NumberLatticeProperties)));
